@@ -1,0 +1,13 @@
+namespace BriraDor
+{
+    /// <summary>
+    /// Simple condiment entry, soft deleted through IsDeleted.
+    /// </summary>
+    public class Condiment
+    {
+        public int CondimentId { get; set; }
+        public string CondimentName { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+    }
+}
