@@ -332,7 +332,7 @@ namespace UpdaterInstaller.Common
             RegistryKey selvinixSubKey = Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
             // Checked first because DeleteSubKey throws for a missing subkey. It also throws if
             // SelviNix has subkeys of its own; values stored in it are deleted with it.
-            if (selvinixSubKey != null && selvinixSubKey.GetSubKeyNames().Contains("SelviNix"))
+            if (selvinixSubKey != null && selvinixSubKey.GetSubKeyNames().Contains("SelviNix", StringComparer.OrdinalIgnoreCase))
             {
                 selvinixSubKey.DeleteSubKey("SelviNix");
             }

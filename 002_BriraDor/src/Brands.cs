@@ -1,0 +1,7 @@
+namespace BriraDor
+{
+    public class Brands
+    {
+        public int BrandId { get; set; }
+    }
+}

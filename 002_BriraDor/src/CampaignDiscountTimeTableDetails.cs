@@ -1,0 +1,8 @@
+namespace BriraDor
+{
+    public class CampaignDiscountTimeTableDetails
+    {
+        public int Id { get; set; }
+        public int CampaignDiscountId { get; set; }
+    }
+}

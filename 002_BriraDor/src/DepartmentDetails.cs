@@ -1,0 +1,7 @@
+namespace BriraDor
+{
+    public class DepartmentDetails
+    {
+        public int DepartmentId { get; set; }
+    }
+}

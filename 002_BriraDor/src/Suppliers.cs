@@ -1,0 +1,7 @@
+namespace BriraDor
+{
+    public class Suppliers
+    {
+        public int SupplierId { get; set; }
+    }
+}

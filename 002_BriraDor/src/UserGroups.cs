@@ -1,0 +1,7 @@
+namespace BriraDor
+{
+    public class UserGroups
+    {
+        public int UserGroupId { get; set; }
+    }
+}
