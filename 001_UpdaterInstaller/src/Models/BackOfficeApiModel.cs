@@ -1,5 +1,6 @@
 using UpdaterInstaller.DataTransferObjects;
 using System;
+using System.Configuration;
 using System.Net;
 using System.Text;
 
@@ -72,7 +73,7 @@ namespace UpdaterInstaller.Models
         {
             try
             {
-                string url = @"https://bo.backoffice.example/server/status";
+                string url = ConfigurationManager.AppSettings["ServerStatusUrl"];
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 

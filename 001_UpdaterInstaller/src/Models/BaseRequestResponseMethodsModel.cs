@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 using UpdaterInstaller.Common;
 using UpdaterInstaller.DataTransferObjects;
 using System;
@@ -12,6 +13,9 @@ namespace UpdaterInstaller.Models
 {
     public class BaseRequestResponseMethodsModel
     {
+        // Properties only: Mono's HttpWebRequest.GetObjectData throws when serialized as ISerializable.
+        private static readonly JsonSerializerSettings RequestLogSettings = new JsonSerializerSettings { ContractResolver = new DefaultContractResolver { IgnoreSerializableInterface = true } };
+
         /// <summary>
         /// mainUrl and methodToCall are joined as plain strings, so mainUrl must end with a slash.
         /// </summary>
@@ -189,11 +193,11 @@ namespace UpdaterInstaller.Models
                     requestJsonString = "\nRequest json:\n" + JToken.Parse(requestJson).ToString(Formatting.Indented) + "\n";
                 }
 
-                AppLog.Info("\nRequest info:\n" + JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented) + "\n" + (!String.IsNullOrEmpty(requestJsonString) ? requestJsonString : ""));
+                AppLog.Info("\nRequest info:\n" + JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented, RequestLogSettings) + "\n" + (!String.IsNullOrEmpty(requestJsonString) ? requestJsonString : ""));
             }
             catch
             {
-                AppLog.Info("\nRequest info:\n" + JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented) + "\n" + (!String.IsNullOrEmpty(requestJson) ? requestJson : ""));
+                AppLog.Info("\nRequest info:\n" + JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented, RequestLogSettings) + "\n" + (!String.IsNullOrEmpty(requestJson) ? requestJson : ""));
             }
 
         }
