@@ -30,18 +30,18 @@ namespace BackOffice
         }
 
         /// <summary>
-        /// Usage: BackOffice.exe PORT API_USERNAME API_PASSWORD [POS_LIST_JSON]. Runs until killed.
+        /// Usage: BackOffice.exe PORT API_USERNAME API_PASSWORD. Runs until killed; the POS list is the
+        /// poses.json beside the program.
         /// </summary>
         public static int Main(string[] args)
         {
             if (args.Length < 3)
             {
-                Console.WriteLine("Usage: BackOffice.exe PORT API_USERNAME API_PASSWORD [POS_LIST_JSON]");
+                Console.WriteLine("Usage: BackOffice.exe PORT API_USERNAME API_PASSWORD");
                 return 1;
             }
 
-            string posListFile = args.Length > 3 ? args[3] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "poses.json");
-            using (var server = new BackOfficeServer(int.Parse(args[0]), args[1], args[2], posListFile))
+            using (var server = new BackOfficeServer(int.Parse(args[0]), args[1], args[2], Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "poses.json")))
             {
                 server.Start();
                 Console.WriteLine($"Stand-in back office listening on http://127.0.0.1:{args[0]}/");
