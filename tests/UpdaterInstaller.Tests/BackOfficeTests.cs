@@ -40,6 +40,20 @@ namespace UpdaterInstaller.Tests
             Assert.NotEqual(string.Empty, Token());
             Assert.Equal(string.Empty, _model.GetAccessToken("apiuser", "wrong", Url));
             Assert.Equal(string.Empty, _model.GetAccessToken("apiuser", "", Url));
+            // The refusal's body has no token: an empty token, not an exception.
+            Assert.Equal(string.Empty, new BaseRequestResponseMethodsModel().ReceiveAccessToken("apiuser", "wrong", Url));
+        }
+
+        [Fact]
+        public void GetAccessToken_SendsFormCharactersOfTheCredentialsAsTheyAre()
+        {
+            string url = $"http://127.0.0.1:{new Uri(Url).Port + 1}/";
+            using (var server = new BackOfficeServer(new Uri(url).Port, "api user", "p&ss+w=rd%", null))
+            {
+                server.Start();
+
+                Assert.NotEqual(string.Empty, _model.GetAccessToken("api user", "p&ss+w=rd%", url));
+            }
         }
 
         [Fact]

@@ -224,8 +224,8 @@ namespace UpdaterInstaller.Models
             string accessToken = string.Empty;
 
             var methodToCall = @"api/v1/getaccesstoken";
-            // Credentials go as form fields in clear text, trimmed and not URL-encoded.
-            string requestJson = @"username=" + apiKey.Trim() + "&password=" + apiPassword.Trim();
+            // Credentials go as form fields in clear text, trimmed and URL-encoded.
+            string requestJson = @"username=" + WebUtility.UrlEncode(apiKey.Trim()) + "&password=" + WebUtility.UrlEncode(apiPassword.Trim());
             byte[] bytesToSend = Encoding.UTF8.GetBytes(requestJson);
 
             var request = CreateRequest("POST", "application/x-www-form-urlencoded", null, url, methodToCall, bytesToSend);
@@ -235,9 +235,8 @@ namespace UpdaterInstaller.Models
 
             if (response != null)
             {
-                // Throws KeyNotFoundException if the body has no "token" key, and null
-                // deserialization also throws here.
-                accessToken = ParseInfoFromResponseToEntity<Dictionary<string, string>>(response, request)["token"];
+                // An error body without a "token" key leaves the token empty.
+                accessToken = (string)ParseInfoFromResponseToEntity<JObject>(response, request)?["token"] ?? string.Empty;
             }
 
             return accessToken;
