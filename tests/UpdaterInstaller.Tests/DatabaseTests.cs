@@ -90,7 +90,7 @@ namespace UpdaterInstaller.Tests
                 CliContext.IsCliMode = true;
                 Console.SetOut(output);
 
-                Assert.Equal(0, new DatabaseModel().UpdateDatabase("1.0.0", "1.0.1", MainConnectionString));
+                Assert.Equal(1, new DatabaseModel().UpdateDatabase("1.0.0", "1.0.1", MainConnectionString));
             }
             finally
             {
@@ -101,6 +101,8 @@ namespace UpdaterInstaller.Tests
 
             Assert.Contains("Error occured during applying 1.0.0", output.ToString());
             Assert.Contains("SqlException", output.ToString());
+            // The failed 1.0.0 script stops the upgrade before 1.0.1.
+            Assert.DoesNotContain("applying 1.0.1", output.ToString());
         }
 
         [Fact]
@@ -127,6 +129,14 @@ namespace DBScript
         public List<Tuple<int, string, string>> scriptList()
         {
             return new List<Tuple<int, string, string>> { Tuple.Create(100, "1.0.0", "UPDATE SyncDetails SET LastSyncDate = GETDATE()\nGO\nSELECT 1") };
+        }
+    }
+
+    public class DBVersion101
+    {
+        public List<Tuple<int, string, string>> scriptList()
+        {
+            return new List<Tuple<int, string, string>> { Tuple.Create(101, "1.0.1", "SELECT 2") };
         }
     }
 }

@@ -25,7 +25,7 @@ namespace UpdaterInstaller.Models
                 $"New database version: {destinationDBVersion}.\n" +
                 "Dll path: C:\\Program Files (x86)\\Beldatra\\ProTouch\\DBScript.dll.\n");
 
-            // Patch failures are logged only; the method always returns 0 whatever the outcome.
+            // Patch failures are logged and return 1; 0 means every script was applied.
             try
             {
                 PatchDatabase(currentDBVersion, destinationDBVersion, connectionString);
@@ -34,6 +34,7 @@ namespace UpdaterInstaller.Models
             catch (Exception ex)
             {
                 AppLog.Error("DatabaseModel", "UpdateDatabase", ex.ToString());
+                return 1;
             }
 
             return 0;
@@ -69,7 +70,7 @@ namespace UpdaterInstaller.Models
             }
             catch (Exception ex)
             {
-                AppLog.Info("DatabaseModel", "SetInstalledVersion", ex.ToString());
+                AppLog.Error("DatabaseModel", "SetInstalledVersion", ex.ToString());
             }
         }
 
@@ -86,9 +87,8 @@ namespace UpdaterInstaller.Models
                 {
                     foreach (var command in commands)
                     {
-                        // Line breaks become spaces, so a "--" comment would swallow the rest of
-                        // its batch.
-                        var trimmedCommand = command.Replace("\n", " ").Replace("\r", " ").Trim();
+                        // Line breaks stay, so a "--" comment ends with its line.
+                        var trimmedCommand = command.Trim();
                         if (!String.IsNullOrEmpty(trimmedCommand))
                         {
                             // Each batch runs separately; a failure stops the remaining batches of
@@ -106,6 +106,8 @@ namespace UpdaterInstaller.Models
                     "DatabaseModel",
                     "UpdateDatabase",
                     $"Error occured during applying {version} :\n {ex}");
+                // Stops the later versions' scripts too.
+                throw;
             }
         }
 
