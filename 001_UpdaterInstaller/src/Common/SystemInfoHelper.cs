@@ -190,7 +190,7 @@ namespace UpdaterInstaller.Common
             RegistryKey selvinixSubKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\SelviNix", true);
             if (selvinixSubKey == null)
             {
-                Registry.CurrentUser.CreateSubKey("SOFTWARE\\SelviNix");
+                Registry.CurrentUser.CreateSubKey("SOFTWARE\\SelviNix")?.Dispose();
             }
             if (selvinixSubKey == null) return;
             selvinixSubKey.Dispose();

@@ -13,7 +13,7 @@ namespace UpdaterInstaller.Common.Controls
         {
             get
             {
-                return (SolidColorBrush)GetValue(ContentPresenterColorProperty);
+                return (Brush)GetValue(ContentPresenterColorProperty);
             }
             set
             {
@@ -24,7 +24,7 @@ namespace UpdaterInstaller.Common.Controls
         public static readonly DependencyProperty ContentPresenterColorProperty = DependencyProperty.Register(
             "ContentPresenterColor", 
             typeof(Brush),
-            typeof(System.Windows.Controls.ContentPresenter),
+            typeof(ContentPresenterWithColor),
             new PropertyMetadata(new SolidColorBrush(Colors.Black))
             );
     }

@@ -6,8 +6,8 @@ namespace UpdaterInstaller.Common.Controls.ProgressBarWithText
     public class ProgressBarWithText : ProgressBar
     {
         /// <summary>
-        /// Writes the new text back as a local value. The early return skips that write when old
-        /// and new compare equal, and two nulls count as equal.
+        /// Writes the new text back as the current value, which keeps a binding in place. The early
+        /// return skips that write when old and new compare equal, and two nulls count as equal.
         /// </summary>
         private static void TextChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -16,7 +16,7 @@ namespace UpdaterInstaller.Common.Controls.ProgressBarWithText
                 return;
             }
 
-            d.SetValue(TextProperty, (string)e.NewValue);
+            d.SetCurrentValue(TextProperty, (string)e.NewValue);
         }
 
         public string Text

@@ -13,7 +13,7 @@ namespace UpdaterInstaller.Common.Controls.TextBoxWithPlaceholder
         {
             get
             {
-                return (SolidColorBrush)GetValue(IconBrushProperty);
+                return (Brush)GetValue(IconBrushProperty);
             }
             set
             {
@@ -31,7 +31,7 @@ namespace UpdaterInstaller.Common.Controls.TextBoxWithPlaceholder
         {
             get
             {
-                return (SolidColorBrush)GetValue(PlaceholderBrushProperty);
+                return (Brush)GetValue(PlaceholderBrushProperty);
             }
             set
             {
