@@ -58,14 +58,14 @@ namespace UpdaterInstaller.Common
         {
             try
             {
-                ManagementObject os = (from x in new ManagementObjectSearcher("select * from Win32_Processor")
+                ManagementObject processor = (from x in new ManagementObjectSearcher("select * from Win32_Processor")
                                         .Get().Cast<ManagementObject>()
                                        select x).First();
 
                 // Four-space runs are collapsed before two-space runs, so four spaces become one;
                 // in the other order they would become two. "Intel(R) Core(TM) i5" becomes "Intel®
                 // Core™ i5". A null Name or any WMI failure gives "Unknown".
-                return ((string)os["Name"]).Replace("(TM)", "™")
+                return ((string)processor["Name"]).Replace("(TM)", "™")
                                            .Replace("(tm)", "™")
                                            .Replace("(R)", "®")
                                            .Replace("(r)", "®")
@@ -228,7 +228,7 @@ namespace UpdaterInstaller.Common
         /// <param name="licenses">
         /// Список мультилицензий
         /// </param>
-        public static bool SetMultiLicenseLicenseKey(List<string> licenses)
+        public static bool SetMultiLicenseKey(List<string> licenses)
         {
             CreateOrCheckSelviNixRegistryFolder();
 

@@ -83,11 +83,11 @@ namespace UpdaterInstaller.Models
                 request.ContentType = @"application/json";
 
                 var response = _communication.TryGetResponseFromRequest(request, "");
-                var errorInstance = _communication.TryGetInfoFromResponse<ApiResponse>(response, request, "");
+                var statusResponse = _communication.TryGetInfoFromResponse<ApiResponse>(response, request, "");
 
                 // A null response still yields an entity with Status false, so no null check is
                 // needed here.
-                return errorInstance.Status;
+                return statusResponse.Status;
             }
             catch (Exception)
             {
@@ -99,15 +99,15 @@ namespace UpdaterInstaller.Models
         /// Returns an empty string when either credential is empty or the token call throws, so
         /// callers must treat empty as failure.
         /// </summary>
-        public string GetAccessToken(string apiKey, string apiPassword, string url)
+        public string GetAccessToken(string apiUsername, string apiPassword, string url)
         {
             string accessToken = string.Empty;
 
             try
             {
-                if (!string.IsNullOrEmpty(apiKey) && !string.IsNullOrEmpty(apiPassword))
+                if (!string.IsNullOrEmpty(apiUsername) && !string.IsNullOrEmpty(apiPassword))
                 {
-                    accessToken = _communication.ReceiveAccessToken(apiKey, apiPassword, url);
+                    accessToken = _communication.ReceiveAccessToken(apiUsername, apiPassword, url);
                 }
             }
             catch (Exception)

@@ -57,7 +57,7 @@ namespace UpdaterInstaller.Models
             }
             catch (WebException ex)
             {
-                AppLog.Error("PTClientSyncClass", "TryGetResponseFromRequest", $"{ex}. \n Called Url : {request?.Address.AbsoluteUri}.", "");
+                AppLog.Error("BaseRequestResponseMethodsModel", "TryGetResponseFromRequest", $"{ex}. \n Called Url : {request?.Address.AbsoluteUri}.", "");
                 response = (HttpWebResponse)ex.Response;
             }
 
@@ -219,13 +219,13 @@ namespace UpdaterInstaller.Models
             }
         }
 
-        public string ReceiveAccessToken(string apiKey, string apiPassword, string url)
+        public string ReceiveAccessToken(string apiUsername, string apiPassword, string url)
         {
             string accessToken = string.Empty;
 
             var methodToCall = @"api/v1/getaccesstoken";
             // Credentials go as form fields in clear text, trimmed and URL-encoded.
-            string requestJson = @"username=" + WebUtility.UrlEncode(apiKey.Trim()) + "&password=" + WebUtility.UrlEncode(apiPassword.Trim());
+            string requestJson = @"username=" + WebUtility.UrlEncode(apiUsername.Trim()) + "&password=" + WebUtility.UrlEncode(apiPassword.Trim());
             byte[] bytesToSend = Encoding.UTF8.GetBytes(requestJson);
 
             var request = CreateRequest("POST", "application/x-www-form-urlencoded", null, url, methodToCall, bytesToSend);

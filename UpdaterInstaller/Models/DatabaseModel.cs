@@ -118,9 +118,9 @@ namespace UpdaterInstaller.Models
         /// </summary>
         private Tuple<int, string, string> GetScript(string dbVersion, Assembly assemblyToSearch)
         {
-            var _dbVersion = new string(dbVersion.Where(c => c != '.').ToArray());
-            var dbVersionInfo = (List<Tuple<int, string, string>>)assemblyToSearch.GetType($"DBScript.DBVersion{_dbVersion}").GetMethod("scriptList")?.
-              Invoke(Activator.CreateInstance(assemblyToSearch.GetType($"DBScript.DBVersion{_dbVersion}")), null);
+            var versionNumber = new string(dbVersion.Where(c => c != '.').ToArray());
+            var dbVersionInfo = (List<Tuple<int, string, string>>)assemblyToSearch.GetType($"DBScript.DBVersion{versionNumber}").GetMethod("scriptList")?.
+              Invoke(Activator.CreateInstance(assemblyToSearch.GetType($"DBScript.DBVersion{versionNumber}")), null);
 
             return dbVersionInfo.FirstOrDefault();
         }
@@ -210,10 +210,10 @@ namespace UpdaterInstaller.Models
                         var posId = appInfo.PosId;
                         // Matches by the PosId stored in AppVersionInfo, so that row must exist
                         // first.
-                        var poses = context.PTDB.PosDetails.FirstOrDefault(x => x.PosId == posId);
-                        if (poses != null)
+                        var posDetails = context.PTDB.PosDetails.FirstOrDefault(x => x.PosId == posId);
+                        if (posDetails != null)
                         {
-                            posNumber = poses.PosNumber;
+                            posNumber = posDetails.PosNumber;
                             isSuccess = true;
                         }
                         else

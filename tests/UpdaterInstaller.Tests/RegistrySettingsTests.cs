@@ -52,7 +52,7 @@ namespace UpdaterInstaller.Tests
         {
             Assert.Empty(SystemInfoHelper.MultiLicenses);
 
-            Assert.True(SystemInfoHelper.SetMultiLicenseLicenseKey(new List<string> { "K1~~~Client A~~~Dept 1~~~3", "", "K2~~~Client B~~~Dept 2~~~7~~~extra" }));
+            Assert.True(SystemInfoHelper.SetMultiLicenseKey(new List<string> { "K1~~~Client A~~~Dept 1~~~3", "", "K2~~~Client B~~~Dept 2~~~7~~~extra" }));
 
             var licenses = SystemInfoHelper.MultiLicenses;
             Assert.Equal(2, licenses.Count);
