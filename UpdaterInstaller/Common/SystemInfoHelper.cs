@@ -42,9 +42,7 @@ namespace UpdaterInstaller.Common
         {
             try
             {
-                ManagementObject os = (from x in new ManagementObjectSearcher("select * from Win32_OperatingSystem")
-                                                                    .Get().Cast<ManagementObject>()
-                                       select x).First();
+                ManagementObject os = new ManagementObjectSearcher("select * from Win32_OperatingSystem").Get().Cast<ManagementObject>().First();
                 return (string)os["Caption"] + " " + (string)os["Version"];
 
             }
@@ -58,9 +56,7 @@ namespace UpdaterInstaller.Common
         {
             try
             {
-                ManagementObject processor = (from x in new ManagementObjectSearcher("select * from Win32_Processor")
-                                        .Get().Cast<ManagementObject>()
-                                       select x).First();
+                ManagementObject processor = new ManagementObjectSearcher("select * from Win32_Processor").Get().Cast<ManagementObject>().First();
 
                 // Four-space runs are collapsed before two-space runs, so four spaces become one;
                 // in the other order they would become two. "Intel(R) Core(TM) i5" becomes "Intel®
@@ -192,8 +188,7 @@ namespace UpdaterInstaller.Common
             {
                 Registry.CurrentUser.CreateSubKey("SOFTWARE\\SelviNix")?.Dispose();
             }
-            if (selvinixSubKey == null) return;
-            selvinixSubKey.Dispose();
+            selvinixSubKey?.Dispose();
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace UpdaterInstaller.DataTransferObjects
         /// string message fails parsing and falls to the error entity.
         /// </summary>
         [JsonProperty("message")]
-        public string[] Message { get; set; }
+        public new string[] Message { get; set; }
 
         /// <summary>
         /// An int here, while the stored PosNumber in the database is a string.

@@ -32,7 +32,7 @@ namespace UpdaterInstaller.Models
 
         public ApiResponse ActivateLicense(string url, string accessToken, string posKey)
         {
-            string methodToCall = $"api/v1/pos/setkey";
+            string methodToCall = @"api/v1/pos/setkey";
             // Unlike the licence key, the POS key keeps its dashes and is only trimmed.
             string requestJson = @"posKey=" + posKey.Trim();
             byte[] bytesToSend = Encoding.UTF8.GetBytes(requestJson);

@@ -108,17 +108,14 @@ namespace UpdaterInstaller.Models
             }
 
 
-            var entity = JsonConvert.DeserializeObject<TEntity>(responseString);
-            return entity;
+            return JsonConvert.DeserializeObject<TEntity>(responseString);
         }
 
         public string GetMessageFromResponse(HttpWebResponse response)
         {
             using (StreamReader streamReader = new StreamReader(response.GetResponseStream()))
             {
-                var responseString = streamReader.ReadToEnd();
-
-                return responseString;
+                return streamReader.ReadToEnd();
             }
         }
 

@@ -395,7 +395,6 @@ namespace UpdaterInstaller.Models
         /// </summary>
         public string GetExeVersion(string connectionString = "")
         {
-            var ayy = string.Empty;
             try
             {
                 using (var context = new DatabaseAccess(connectionString))
@@ -416,12 +415,11 @@ namespace UpdaterInstaller.Models
                 AppLog.Info("DatabaseModel", "GetExeVersion", "Can't get exe version");
             }
 
-            return ayy;
+            return string.Empty;
         }
 
         public string GetDatabaseVersion(string connectionString = "")
         {
-            var ayy = string.Empty;
             try
             {
                 using (var context = new DatabaseAccess(connectionString))
@@ -442,7 +440,7 @@ namespace UpdaterInstaller.Models
                 AppLog.Info("DatabaseModel", "GetDatabaseVersion", "Can't get database version");
             }
 
-            return ayy;
+            return string.Empty;
         }
 
     }

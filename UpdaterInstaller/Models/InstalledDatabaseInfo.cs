@@ -40,29 +40,22 @@ namespace UpdaterInstaller.Models
         /// </summary>
         private string GetServer()
         {
-            string server = string.Empty;
-
             if (this.IsTestServer)
             {
                 if (IsLiveServer)
                 {
-                    server = "Error";
-                    return server;
+                    return "Error";
                 }
 
-                server = "Test";
-                return server;
+                return "Test";
             }
 
             if (this.IsLiveServer)
             {
-                server = "Live";
-                return server;
+                return "Live";
             }
 
-            server = "No info";
-
-            return server;
+            return "No info";
         }
 
         public string DatabaseName { get; set; } = string.Empty;

@@ -16,7 +16,7 @@ namespace UpdaterInstaller.Common.Controls.ProgressBarWithText
                 return;
             }
 
-            d.SetCurrentValue(TextProperty, (string)e.NewValue);
+            d.SetCurrentValue(TextProperty, e.NewValue);
         }
 
         public string Text
