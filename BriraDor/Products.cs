@@ -92,8 +92,8 @@ namespace BriraDor
         public virtual ProductUnit ProductUnit { get; set; }
         public virtual VatRate VatRate { get; set; }
         /// <summary>
-        /// VatRate1 and ProductUnit1 are second links to the same tables, most likely for the
-        /// takeaway VAT and the weight unit; confirm against the mapping before relying on this.
+        /// VatRate1 and ProductUnit1 are second links to the same tables: the takeaway VAT
+        /// (TakeAwayVatRateId) and the weight unit (WeightUnitId).
         /// </summary>
         public virtual VatRate VatRate1 { get; set; }
         /// <summary>
